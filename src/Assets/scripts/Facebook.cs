@@ -1,0 +1,26 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+/// <summary>
+/// Facebook.
+/// </summary>
+[Serializable]
+public class Facebook : MonoBehaviour
+{
+	public string AppId;
+	public string Link;
+	public string PictureUrl;
+	public string Name;
+	public string Caption;
+	public string Description;
+
+	public virtual void Awake()
+	{
+	}
+
+	public virtual void OnMouseUp()
+	{
+		Application.OpenURL(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("https://www.facebook.com/dialog/feed?app_id=", this.AppId), "&link="), this.Link), "&picture="), this.PictureUrl), "&name="), this.Name), "&caption="), this.Caption), "&description="), this.Description), (object)PlayerPrefs.GetInt("scoreMax")), "&redirect_uri="), this.Link));
+	}
+}

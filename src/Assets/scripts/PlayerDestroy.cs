@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class PlayerDestroy : MonoBehaviour
+{
+	public virtual void  Main (){}
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+[System.Serializable]
+public class PrintlEVEL : MonoBehaviour
+{
+	
+	Text text;
+	
+	[System.NonSerialized]
+	public static int level;
+
+	public virtual void  Awake (){
+		//initialisation des variables
+		text = (Text)GetComponent(typeof(Text));
+
+		level = PlayerPrefs.GetInt("level") + 1;
+	}
+	
+	public virtual void  Update (){ 
+		text.text = string.Empty + PrintlEVEL.level;
+			
+	}//fin du update
+	
+	
+	public virtual void  Main (){}
+}

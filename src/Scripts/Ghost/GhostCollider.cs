@@ -1,0 +1,34 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Ghost collider.
+/// </summary>
+[Serializable]
+public class GhostCollider : MonoBehaviour
+{
+	public GameObject GhostDeadAnime;
+	public static int shield;
+
+	public virtual void Awake()
+	{
+	}
+
+	public virtual void OnTriggerEnter(Collider objectInfo)
+	{
+		if(((Component)(objectInfo)).gameObject.tag == "Player") {
+			if(shield > 0) {
+				GameObject aa = (GameObject)UnityEngine.Object.Instantiate(GhostDeadAnime, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				UnityEngine.Object.Destroy(aa, 0.5f);
+				print("animation");
+			} else {
+				print("gameOver");
+			}
+		}
+	}
+
+	public virtual void Update()
+	{
+		shield = PlayerPrefs.GetInt("TotalShields");
+	}
+}
