@@ -1,0 +1,11 @@
+// A stand-in for Boo.Lang's runtime: the `+` of UnityScript code converted to C#, a string concatenation.
+namespace Boo.Lang.Runtime
+{
+	public static class RuntimeServices
+	{
+		public static string op_Addition(string lhs, object rhs)
+		{
+			return lhs + rhs;
+		}
+	}
+}

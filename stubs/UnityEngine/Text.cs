@@ -1,0 +1,8 @@
+// A stand-in for the Unity engine: UnityEngine.UI's Text.
+namespace UnityEngine.UI
+{
+	public class Text : Behaviour
+	{
+		public string text;
+	}
+}
