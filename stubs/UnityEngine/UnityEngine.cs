@@ -127,7 +127,7 @@ namespace UnityEngine
 
 	public class SpriteRenderer : Renderer
 	{
-		public Sprite sprite;
+		public Sprite sprite { get; set; }
 	}
 
 	public class AudioSource : Behaviour
