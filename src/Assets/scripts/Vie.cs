@@ -10,6 +10,10 @@ public class Vie : MonoBehaviour
 	public  Vie (){
 	vies = 3;
  }	
+
+	public virtual void  Awake (){
+		text = (Text)GetComponent(typeof(Text));
+	}
 	
 	public virtual void  OnTriggerEnter ( Collider objectInfo  ) {
 		//Affichage des collisions avec l'ennemi 
