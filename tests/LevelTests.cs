@@ -56,29 +56,19 @@ public class LevelTests : GameTest
 		Assert.Equal(0, PlayerPrefs.GetInt("Sauvegarde"));
 	}
 
-	[Fact]
-	public void GhostTakesAShieldWhenDoudouHasOne()
+	[Theory]
+	[InlineData("Ghost", "TotalShields", "sound DeadSon")]
+	[InlineData("GreenBloc", "TotalGreenPotion", "sound GreenBlocDestroySon")]
+	public void ShieldOrGreenPotionProtectsDoudou(string tag, string key, string sound)
 	{
-		PlayerPrefs.SetInt("TotalShields", 1);
+		PlayerPrefs.SetInt(key, 1);
 		PlayerPrefs.SetInt("TotalHp", 2);
-		GameObject ghost = Meet(Doudou(), "Ghost");
+		GameObject enemy = Meet(Doudou(), tag);
 		Engine.Wait(1.5f);
-		Assert.DoesNotContain(ghost, Engine.scene);
-		Assert.Equal(new[] { "vibrate", "sound DeadSon" }, Lines());
-		Assert.Equal(0, PlayerPrefs.GetInt("TotalShields"));
+		Assert.DoesNotContain(enemy, Engine.scene);
+		Assert.Equal(new[] { "vibrate", sound }, Lines());
+		Assert.Equal(0, PlayerPrefs.GetInt(key));
 		Assert.Equal(2, PlayerPrefs.GetInt("TotalHp"));
-		Assert.Equal(1000, PlayerPrefs.GetInt("Sauvegarde"));
-	}
-
-	[Fact]
-	public void GreenBlocTakesAGreenPotionWhenDoudouHasOne()
-	{
-		PlayerPrefs.SetInt("TotalGreenPotion", 1);
-		GameObject bloc = Meet(Doudou(), "GreenBloc");
-		Engine.Wait(1.5f);
-		Assert.DoesNotContain(bloc, Engine.scene);
-		Assert.Equal(new[] { "vibrate", "sound GreenBlocDestroySon" }, Lines());
-		Assert.Equal(0, PlayerPrefs.GetInt("TotalGreenPotion"));
 		Assert.Equal(1000, PlayerPrefs.GetInt("Sauvegarde"));
 	}
 
