@@ -1,4 +1,4 @@
-// A stand-in for Boo.Lang's runtime: the `+` of UnityScript code converted to C#, a string concatenation.
+// A stand-in for the Unity engine's Boo.Lang runtime: the `+` of UnityScript code converted to C#, a string concatenation.
 namespace Boo.Lang.Runtime
 {
 	public static class RuntimeServices
