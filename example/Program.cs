@@ -27,7 +27,7 @@ public class Program
 		if(words[0] == "add" && words.Length >= 3) {
 			List<Type> componentTypes = new List<Type>();
 			for(int i = 3; i < words.Length; i++) {
-				Type componentType = typeof(ColliderScript).Assembly.GetType(words[i]) ?? typeof(GameObject).Assembly.GetType("UnityEngine." + words[i]) ?? typeof(Text).Assembly.GetType("UnityEngine.UI." + words[i]);
+				Type componentType = typeof(ColliderScript).Assembly.GetType(words[i]) ?? typeof(GameObject).Assembly.GetType("UnityEngine." + words[i]) ?? typeof(GameObject).Assembly.GetType("UnityEngine.UI." + words[i]);
 				if(componentType == null || !componentType.IsSubclassOf(typeof(Component))) {
 					Console.WriteLine("unknown component " + words[i]);
 					return;
