@@ -106,6 +106,7 @@ public class LevelTests : GameTest
 		Assert.Equal(new[] { "vibrate", "scene " + scene }, Lines());
 		Assert.Equal(0, PlayerPrefs.GetInt("TotalHp"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Sauvegarde"));
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Theory]

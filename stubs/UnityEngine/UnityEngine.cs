@@ -179,6 +179,13 @@ namespace UnityEngine
 		}
 	}
 
+	public class WaitForSecondsRealtime : WaitForSeconds
+	{
+		public WaitForSecondsRealtime(float seconds) : base(seconds)
+		{
+		}
+	}
+
 	public static class Random
 	{
 		static System.Random random = new System.Random();

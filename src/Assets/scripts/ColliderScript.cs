@@ -209,7 +209,8 @@ public class ColliderScript : MonoBehaviour
 					PlayerPrefs.SetInt("TotalHp", hp);
 					PlayerPrefs.SetInt("Sauvegarde", score);
 					Time.timeScale = 0;
-					yield return new WaitForSeconds(0.001f);
+					yield return new WaitForSecondsRealtime(0.001f);
+					Time.timeScale = 1;
 
 					if(Win == 0) {
 						Application.LoadLevel("Menu");
@@ -296,7 +297,8 @@ public class ColliderScript : MonoBehaviour
 				PlayerPrefs.SetInt("Sauvegarde", score);
 				PlayerPrefs.SetInt("TotalHp", hp);
 				Time.timeScale = 0;
-				yield return new WaitForSeconds(0.001f);
+				yield return new WaitForSecondsRealtime(0.001f);
+				Time.timeScale = 1;
 
 				if(Win == 0) {
 					Application.LoadLevel("Menu");
@@ -414,7 +416,8 @@ public class ColliderScript : MonoBehaviour
 					PlayerPrefs.SetInt("TotalHp", hp);
 					PlayerPrefs.SetInt("Sauvegarde", score);
 					Time.timeScale = 0;
-					yield return new WaitForSeconds(0.001f);
+					yield return new WaitForSecondsRealtime(0.001f);
+					Time.timeScale = 1;
 
 					if(Win == 0) {
 						Application.LoadLevel("Menu");
