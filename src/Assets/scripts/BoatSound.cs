@@ -9,7 +9,7 @@ public class BoatSound : MonoBehaviour
 {
 	public virtual void OnTriggerEnter(Collider objectInfo)
 	{
-		if(((Component)(objectInfo)).gameObject.tag == "Player") {
+		if(objectInfo.gameObject.tag == "Player") {
 			GetComponent<AudioSource>().PlayOneShot(this.bateau);
 		}
 	}

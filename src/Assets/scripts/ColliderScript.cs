@@ -75,79 +75,79 @@ public class ColliderScript : MonoBehaviour
 
 	public virtual IEnumerator OnTriggerEnter(Collider objectInfo)
 	{
-		if(((Component)(objectInfo)).gameObject.tag == "piece") {
-			GameObject tempPieces = (GameObject)UnityEngine.Object.Instantiate(PiecesScorePicture, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+		if(objectInfo.gameObject.tag == "piece") {
+			GameObject tempPieces = (GameObject)UnityEngine.Object.Instantiate(PiecesScorePicture, transform.position, transform.rotation);
 			UnityEngine.Object.Destroy(tempPieces, 1);
 			GetComponent<AudioSource>().PlayOneShot(this.CoinSon);
-			UnityEngine.Object.Destroy(((Component)(objectInfo)).gameObject);
+			UnityEngine.Object.Destroy(objectInfo.gameObject);
 			score += scorePieces;
 			Coins++;
 			PlayerPrefs.SetInt("Coins", Coins);
 		}
 
-		if(((Component)(objectInfo)).gameObject.tag == "Shield") {
+		if(objectInfo.gameObject.tag == "Shield") {
 			if(Coins >= 10) {
-				GameObject tempShield = (GameObject)UnityEngine.Object.Instantiate(ShieldScorePicture, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				GameObject tempShield = (GameObject)UnityEngine.Object.Instantiate(ShieldScorePicture, transform.position, transform.rotation);
 				UnityEngine.Object.Destroy(tempShield, 1);
-				GameObject tempMoinsDixGold = (GameObject)UnityEngine.Object.Instantiate(MoinsDixGoldPicture, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				GameObject tempMoinsDixGold = (GameObject)UnityEngine.Object.Instantiate(MoinsDixGoldPicture, transform.position, transform.rotation);
 				UnityEngine.Object.Destroy(tempMoinsDixGold, 1);
 				Coins -= 10;
 				PlayerPrefs.SetInt("Coins", Coins);
 				GetComponent<AudioSource>().PlayOneShot(this.ShieldSon);
-				UnityEngine.Object.Destroy(((Component)(objectInfo)).gameObject);
+				UnityEngine.Object.Destroy(objectInfo.gameObject);
 				score += ScoreShield;
 				shields++;
 			} else {
-				GameObject tempNoMoneyBluePotions = (GameObject)UnityEngine.Object.Instantiate(NoMoneyBluePotions, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				GameObject tempNoMoneyBluePotions = (GameObject)UnityEngine.Object.Instantiate(NoMoneyBluePotions, transform.position, transform.rotation);
 				UnityEngine.Object.Destroy(tempNoMoneyBluePotions, 1);
 			}
 		}
 
-		if(((Component)(objectInfo)).gameObject.tag == "Coeur") {
+		if(objectInfo.gameObject.tag == "Coeur") {
 			if(Coins >= 50) {
 				Coins -= 50;
-				GameObject tempVie = (GameObject)UnityEngine.Object.Instantiate(VietScorePicture, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				GameObject tempVie = (GameObject)UnityEngine.Object.Instantiate(VietScorePicture, transform.position, transform.rotation);
 				UnityEngine.Object.Destroy(tempVie, 1);
-				GameObject tempMoinsCinquanteGold = (GameObject)UnityEngine.Object.Instantiate(MoinsCinquanteGoldPicture, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				GameObject tempMoinsCinquanteGold = (GameObject)UnityEngine.Object.Instantiate(MoinsCinquanteGoldPicture, transform.position, transform.rotation);
 				UnityEngine.Object.Destroy(tempMoinsCinquanteGold, 1);
 				GetComponent<AudioSource>().PlayOneShot(this.VieSon);
-				UnityEngine.Object.Destroy(((Component)(objectInfo)).gameObject);
+				UnityEngine.Object.Destroy(objectInfo.gameObject);
 				score += ScoreVie;
 				hp++;
 				PlayerPrefs.SetInt("TotalHp", hp);
 			} else {
-				GameObject tempNoMoneyRedPotions = (GameObject)UnityEngine.Object.Instantiate(NoMoneyRedPotions, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				GameObject tempNoMoneyRedPotions = (GameObject)UnityEngine.Object.Instantiate(NoMoneyRedPotions, transform.position, transform.rotation);
 				UnityEngine.Object.Destroy(tempNoMoneyRedPotions, 1);
 			}
 		}
 
-		if(((Component)(objectInfo)).gameObject.tag == "Ghost") {
+		if(objectInfo.gameObject.tag == "Ghost") {
 			Handheld.Vibrate();
 
 			if(hp >= 1) {
-				GameObject tempLostRedPotion = (GameObject)UnityEngine.Object.Instantiate(LostRedPotionPicture, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				GameObject tempLostRedPotion = (GameObject)UnityEngine.Object.Instantiate(LostRedPotionPicture, transform.position, transform.rotation);
 				UnityEngine.Object.Destroy(tempLostRedPotion, 1);
 			}
 
 			if(shields > 0) {
-				GameObject tempLostBluePotion = (GameObject)UnityEngine.Object.Instantiate(LostBluePotionPicture, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				GameObject tempLostBluePotion = (GameObject)UnityEngine.Object.Instantiate(LostBluePotionPicture, transform.position, transform.rotation);
 				UnityEngine.Object.Destroy(tempLostBluePotion, 1);
-				GameObject tempGhost = (GameObject)UnityEngine.Object.Instantiate(GhostScorePicture, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				GameObject tempGhost = (GameObject)UnityEngine.Object.Instantiate(GhostScorePicture, transform.position, transform.rotation);
 				UnityEngine.Object.Destroy(tempGhost, 1);
 				GetComponent<AudioSource>().PlayOneShot(this.DeadSon);
-				UnityEngine.Object.Destroy(((Component)(objectInfo)).gameObject);
+				UnityEngine.Object.Destroy(objectInfo.gameObject);
 				score += ScoreGhost;
 				shields--;
 				PlayerPrefs.SetInt("TotalShields", shields);
 			} else {
-				((Component)(this)).gameObject.GetComponent<Renderer>().enabled = false;
-				((Collider)((Component)(this)).gameObject.GetComponent<SphereCollider>()).enabled = false;
-				((Behaviour)((Component)(this)).gameObject.GetComponent<AudioSource>()).enabled = false;
+				gameObject.GetComponent<Renderer>().enabled = false;
+				gameObject.GetComponent<SphereCollider>().enabled = false;
+				gameObject.GetComponent<AudioSource>().enabled = false;
 				shields = 0;
 				hp--;
 				PlayerPrefs.SetInt("TotalShields", shields);
 				PlayerPrefs.SetInt("TotalHp", hp);
-				UnityEngine.Object.Instantiate(DoudouDead, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				UnityEngine.Object.Instantiate(DoudouDead, transform.position, transform.rotation);
 				yield return new WaitForSeconds(1);
 
 				if(hp >= 0) {
@@ -205,7 +205,7 @@ public class ColliderScript : MonoBehaviour
 				if(hp < 0) {
 					hp = 0;
 					score = 0;
-					UnityEngine.Object.Instantiate(GameOverPicture, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+					UnityEngine.Object.Instantiate(GameOverPicture, transform.position, transform.rotation);
 					PlayerPrefs.SetInt("TotalHp", hp);
 					PlayerPrefs.SetInt("Sauvegarde", score);
 					Time.timeScale = 0;
@@ -223,19 +223,19 @@ public class ColliderScript : MonoBehaviour
 			}
 		}
 
-		if(((Component)(objectInfo)).gameObject.tag == "Murs") {
+		if(objectInfo.gameObject.tag == "Murs") {
 			if(hp >= 1) {
-				GameObject tempLostRed2Potion = (GameObject)UnityEngine.Object.Instantiate(LostRedPotionPicture, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				GameObject tempLostRed2Potion = (GameObject)UnityEngine.Object.Instantiate(LostRedPotionPicture, transform.position, transform.rotation);
 				UnityEngine.Object.Destroy(tempLostRed2Potion, 1);
 			}
 
 			Handheld.Vibrate();
 			hp--;
 			PlayerPrefs.SetInt("TotalShields", shields);
-			UnityEngine.Object.Instantiate(DoudouDead, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
-			((Component)(this)).gameObject.GetComponent<Renderer>().enabled = false;
-			((Collider)((Component)(this)).gameObject.GetComponent<SphereCollider>()).enabled = false;
-			((Behaviour)((Component)(this)).gameObject.GetComponent<AudioSource>()).enabled = false;
+			UnityEngine.Object.Instantiate(DoudouDead, transform.position, transform.rotation);
+			gameObject.GetComponent<Renderer>().enabled = false;
+			gameObject.GetComponent<SphereCollider>().enabled = false;
+			gameObject.GetComponent<AudioSource>().enabled = false;
 			yield return new WaitForSeconds(1);
 
 			if(hp >= 0) {
@@ -291,7 +291,7 @@ public class ColliderScript : MonoBehaviour
 			}
 
 			if(hp < 0) {
-				UnityEngine.Object.Instantiate(GameOverPicture, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				UnityEngine.Object.Instantiate(GameOverPicture, transform.position, transform.rotation);
 				hp = 0;
 				score = 0;
 				PlayerPrefs.SetInt("Sauvegarde", score);
@@ -310,51 +310,51 @@ public class ColliderScript : MonoBehaviour
 			}
 		}
 
-		if(((Component)(objectInfo)).gameObject.tag == "GreenPotion") {
+		if(objectInfo.gameObject.tag == "GreenPotion") {
 			if(Coins >= 10) {
-				GameObject tempGreenPotionScore2 = (GameObject)UnityEngine.Object.Instantiate(GreenPotionScorePicture, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				GameObject tempGreenPotionScore2 = (GameObject)UnityEngine.Object.Instantiate(GreenPotionScorePicture, transform.position, transform.rotation);
 				UnityEngine.Object.Destroy(tempGreenPotionScore2, 1);
-				GameObject tempMoinsDixGold2 = (GameObject)UnityEngine.Object.Instantiate(MoinsDixGoldPicture, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				GameObject tempMoinsDixGold2 = (GameObject)UnityEngine.Object.Instantiate(MoinsDixGoldPicture, transform.position, transform.rotation);
 				UnityEngine.Object.Destroy(tempMoinsDixGold2, 1);
 				Coins -= 10;
 				PlayerPrefs.SetInt("Coins", Coins);
 				GetComponent<AudioSource>().PlayOneShot(this.ShieldSon);
-				UnityEngine.Object.Destroy(((Component)(objectInfo)).gameObject);
+				UnityEngine.Object.Destroy(objectInfo.gameObject);
 				score += ScoreShield;
 				GreenPotion++;
 			} else {
-				GameObject tempNoMoneyGreenPotions = (GameObject)UnityEngine.Object.Instantiate(NoMoneyGreenPotions, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				GameObject tempNoMoneyGreenPotions = (GameObject)UnityEngine.Object.Instantiate(NoMoneyGreenPotions, transform.position, transform.rotation);
 				UnityEngine.Object.Destroy(tempNoMoneyGreenPotions, 1);
 			}
 		}
 
-		if(((Component)(objectInfo)).gameObject.tag == "GreenBloc") {
+		if(objectInfo.gameObject.tag == "GreenBloc") {
 			Handheld.Vibrate();
 
 			if(hp >= 1) {
-				GameObject tempLostRed3Potion = (GameObject)UnityEngine.Object.Instantiate(LostRedPotionPicture, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				GameObject tempLostRed3Potion = (GameObject)UnityEngine.Object.Instantiate(LostRedPotionPicture, transform.position, transform.rotation);
 				UnityEngine.Object.Destroy(tempLostRed3Potion, 1);
 			}
 
 			if(GreenPotion > 0) {
 				GetComponent<AudioSource>().PlayOneShot(this.GreenBlocDestroySon);
-				GameObject tempLostGreenPotion = (GameObject)UnityEngine.Object.Instantiate(LostGreenPotionPicture, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				GameObject tempLostGreenPotion = (GameObject)UnityEngine.Object.Instantiate(LostGreenPotionPicture, transform.position, transform.rotation);
 				UnityEngine.Object.Destroy(tempLostGreenPotion, 1);
-				GameObject tempGreenPotionScore = (GameObject)UnityEngine.Object.Instantiate(GhostScorePicture, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				GameObject tempGreenPotionScore = (GameObject)UnityEngine.Object.Instantiate(GhostScorePicture, transform.position, transform.rotation);
 				UnityEngine.Object.Destroy(tempGreenPotionScore, 1);
-				UnityEngine.Object.Destroy(((Component)(objectInfo)).gameObject);
+				UnityEngine.Object.Destroy(objectInfo.gameObject);
 				score += ScoreGhost;
 				GreenPotion--;
 				PlayerPrefs.SetInt("TotalGreenPotion", GreenPotion);
 			} else {
-				((Component)(this)).gameObject.GetComponent<Renderer>().enabled = false;
-				((Collider)((Component)(this)).gameObject.GetComponent<SphereCollider>()).enabled = false;
-				((Behaviour)((Component)(this)).gameObject.GetComponent<AudioSource>()).enabled = false;
+				gameObject.GetComponent<Renderer>().enabled = false;
+				gameObject.GetComponent<SphereCollider>().enabled = false;
+				gameObject.GetComponent<AudioSource>().enabled = false;
 				GreenPotion = 0;
 				hp--;
 				PlayerPrefs.SetInt("TotalGreenPotion", GreenPotion);
 				PlayerPrefs.SetInt("TotalHp", hp);
-				UnityEngine.Object.Instantiate(DoudouDead, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				UnityEngine.Object.Instantiate(DoudouDead, transform.position, transform.rotation);
 				yield return new WaitForSeconds(1);
 
 				if(hp >= 0) {
@@ -412,7 +412,7 @@ public class ColliderScript : MonoBehaviour
 				if(hp < 0) {
 					hp = 0;
 					score = 0;
-					UnityEngine.Object.Instantiate(GameOverPicture, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+					UnityEngine.Object.Instantiate(GameOverPicture, transform.position, transform.rotation);
 					PlayerPrefs.SetInt("TotalHp", hp);
 					PlayerPrefs.SetInt("Sauvegarde", score);
 					Time.timeScale = 0;
@@ -430,7 +430,7 @@ public class ColliderScript : MonoBehaviour
 			}
 		}
 
-		if(((Component)(objectInfo)).gameObject.tag == "EndLevel") {
+		if(objectInfo.gameObject.tag == "EndLevel") {
 			level++;
 			PlayerPrefs.SetInt("level", level);
 

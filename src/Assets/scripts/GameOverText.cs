@@ -17,7 +17,7 @@ public class GameOverText : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider objectInfo)
 	{
-		if(((Component)(objectInfo)).gameObject.tag == "Ennemy") {
+		if(objectInfo.gameObject.tag == "Ennemy") {
 			text.text = "Game Over";
 		}
 	}

@@ -23,8 +23,8 @@ public class GoldDestroy : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider objectInfo)
 	{
-		if(((Component)(objectInfo)).gameObject.tag == "Gold") {
-			UnityEngine.Object.Destroy(((Component)(objectInfo)).gameObject);
+		if(objectInfo.gameObject.tag == "Gold") {
+			UnityEngine.Object.Destroy(objectInfo.gameObject);
 			GoldDestroy.gold += GoldValue;
 			GoldDestroy.SaveGold = GoldDestroy.gold + GoldDestroy.TotalGold;
 			PlayerPrefs.SetInt("GoldSauvegarde", GoldDestroy.SaveGold);

@@ -16,9 +16,9 @@ public class GhostCollider : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider objectInfo)
 	{
-		if(((Component)(objectInfo)).gameObject.tag == "Player") {
+		if(objectInfo.gameObject.tag == "Player") {
 			if(shield > 0) {
-				GameObject aa = (GameObject)UnityEngine.Object.Instantiate(GhostDeadAnime, ((Component)(this)).transform.position, ((Component)(this)).transform.rotation);
+				GameObject aa = (GameObject)UnityEngine.Object.Instantiate(GhostDeadAnime, transform.position, transform.rotation);
 				UnityEngine.Object.Destroy(aa, 0.5f);
 				print("animation");
 			} else {
