@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -25,6 +24,6 @@ public class BonusVie : MonoBehaviour
 	{
 		result = shield + hp;
 		PlayerPrefs.SetInt("TotalHp", result);
-		text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, (object)hp), " + "), (object)shield), " = "), (object)result);
+		text.text = string.Empty + hp + " + " + shield + " = " + result;
 	}
 }

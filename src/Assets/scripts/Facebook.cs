@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -21,6 +20,6 @@ public class Facebook : MonoBehaviour
 
 	public virtual void OnMouseUp()
 	{
-		Application.OpenURL(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("https://www.facebook.com/dialog/feed?app_id=", this.AppId), "&link="), this.Link), "&picture="), this.PictureUrl), "&name="), this.Name), "&caption="), this.Caption), "&description="), this.Description), (object)PlayerPrefs.GetInt("scoreMax")), "&redirect_uri="), this.Link));
+		Application.OpenURL("https://www.facebook.com/dialog/feed?app_id=" + this.AppId + "&link=" + this.Link + "&picture=" + this.PictureUrl + "&name=" + this.Name + "&caption=" + this.Caption + "&description=" + this.Description + PlayerPrefs.GetInt("scoreMax") + "&redirect_uri=" + this.Link);
 	}
 }
