@@ -14,21 +14,21 @@ public class Aleatoire : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		int aa = UnityEngine.Random.Range(1, 5);
+		int choice = UnityEngine.Random.Range(1, 5);
 
-		if(aa == 1) {
+		if(choice == 1) {
 			((SpriteRenderer)GetComponent(typeof (SpriteRenderer))).sprite = this.GhostPinkPicture1;
 		}
 
-		if(aa == 2) {
+		if(choice == 2) {
 			((SpriteRenderer)GetComponent(typeof (SpriteRenderer))).sprite = this.GhostPinkPicture2;
 		}
 
-		if(aa == 3) {
+		if(choice == 3) {
 			((SpriteRenderer)GetComponent(typeof (SpriteRenderer))).sprite = this.GhostPinkPicture3;
 		}
 
-		if(aa == 4) {
+		if(choice == 4) {
 			((SpriteRenderer)GetComponent(typeof (SpriteRenderer))).sprite = this.GhostPinkPicture6;
 		}
 

@@ -9,21 +9,21 @@ using UnityEngine.UI;
 public class GameOver : MonoBehaviour
 {
 	private Text text;
-	public static int z;
+	public static int gameOver;
 
 	public virtual void Awake()
 	{
 		text = (Text)GetComponent(typeof (Text));
-		z = PlayerPrefs.GetInt("GameOver");
+		gameOver = PlayerPrefs.GetInt("GameOver");
 	}
 
 	public virtual void Update()
 	{
-		if(z == 1) {
+		if(gameOver == 1) {
 			text.text = "Game Over";
 		}
 
-		if(z == 0) {
+		if(gameOver == 0) {
 			text.text = string.Empty;
 		}
 	}

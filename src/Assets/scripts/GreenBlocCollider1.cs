@@ -16,8 +16,8 @@ public class GreenBlocCollider1 : MonoBehaviour
 		if(objectInfo.gameObject.tag=="Player"){
 			//si j'ai une potion donc je devient invinsible
 			if (GreenPotion > 0) {
-				GameObject aa = Instantiate (GreenBlocAnime, transform.position, transform.rotation) as GameObject;
-				Destroy (aa, 2);
+				GameObject tempGreenBlocAnime = Instantiate (GreenBlocAnime, transform.position, transform.rotation) as GameObject;
+				Destroy (tempGreenBlocAnime, 2);
 			} else {
 				print ("gameOver");
 			}

@@ -18,8 +18,8 @@ public class GhostCollider : MonoBehaviour
 	{
 		if(objectInfo.gameObject.tag == "Player") {
 			if(shield > 0) {
-				GameObject aa = (GameObject)UnityEngine.Object.Instantiate(GhostDeadAnime, transform.position, transform.rotation);
-				UnityEngine.Object.Destroy(aa, 0.5f);
+				GameObject tempGhostDeadAnime = (GameObject)UnityEngine.Object.Instantiate(GhostDeadAnime, transform.position, transform.rotation);
+				UnityEngine.Object.Destroy(tempGhostDeadAnime, 0.5f);
 				print("animation");
 			} else {
 				print("gameOver");
