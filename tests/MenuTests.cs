@@ -126,7 +126,7 @@ public class MenuTests : GameTest
 	[InlineData(typeof(PrintShield), "TotalShields", 2, "2")]
 	[InlineData(typeof(PrintPieces), "Coins", 12, "12")]
 	[InlineData(typeof(PrintGreenPotion), "TotalGreenPotion", 1, "1")]
-	[InlineData(typeof(PrintlEVEL), "level", 4, "5")]
+	[InlineData(typeof(PrintLevel), "level", 4, "5")]
 	[InlineData(typeof(GameOver), "GameOver", 1, "Game Over")]
 	[InlineData(typeof(GameOver), "GameOver", 0, "")]
 	[InlineData(typeof(Score), "Sauvegarde", 7, "Coins : 7")]

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 [System.Serializable]
-public class PrintlEVEL : MonoBehaviour
+public class PrintLevel : MonoBehaviour
 {
 	
 	Text text;
@@ -18,7 +18,7 @@ public class PrintlEVEL : MonoBehaviour
 	}
 	
 	public virtual void  Update (){ 
-		text.text = string.Empty + PrintlEVEL.level;
+		text.text = string.Empty + PrintLevel.level;
 			
 	}//fin du update
 	
